@@ -1,0 +1,277 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using SeldaLin;
+
+#nullable disable
+
+namespace SeldaLin.Migrations
+{
+    [DbContext(typeof(ApplicationDbContext))]
+    [Migration("20221216004625_Lubricacion2")]
+    partial class Lubricacion2
+    {
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            modelBuilder
+                .HasAnnotation("ProductVersion", "7.0.0")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128);
+
+            SqlServerModelBuilderExtensions.UseIdentityColumns(modelBuilder, 1L, 1);
+
+            modelBuilder.Entity("SeldaLin.Entidades.Equipo", b =>
+                {
+                    b.Property<int>("IdEquipo")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("IdEquipo"), 1L, 1);
+
+                    b.Property<string>("Area")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Capacidad")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Fabricante")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("FechaDeInstalacion")
+                        .HasColumnType("int");
+
+                    b.Property<int>("FechaDeVerificacion")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Funcion")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Marca")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Modelo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Nombre")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("VidaUtil")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("IdEquipo");
+
+                    b.ToTable("Equipo");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.Lubricacion", b =>
+                {
+                    b.Property<int>("IdL")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("IdL"), 1L, 1);
+
+                    b.Property<int>("Anual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Bianual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Bimestral")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Cuatrianual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Cuatrimestral")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Diario")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Mensual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("PlanDeManLId")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Quincenal")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Semanal")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Semestral")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Trianual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Trimestral")
+                        .HasColumnType("int");
+
+                    b.HasKey("IdL");
+
+                    b.HasIndex("PlanDeManLId");
+
+                    b.ToTable("Lubricacion");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.Mecanico", b =>
+                {
+                    b.Property<int>("IdM")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("IdM"), 1L, 1);
+
+                    b.Property<int>("Anual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Bianual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Bimestral")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Cuatrianual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Cuatrimestral")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Diario")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Mensual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("PlanDeManId")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Quincenal")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Semanal")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Semestral")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Trianual")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Trimestral")
+                        .HasColumnType("int");
+
+                    b.HasKey("IdM");
+
+                    b.HasIndex("PlanDeManId");
+
+                    b.ToTable("Mecanico");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.PlanesDeMantenimiento", b =>
+                {
+                    b.Property<int>("IdPM")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("IdPM"), 1L, 1);
+
+                    b.Property<int>("Electrico")
+                        .HasColumnType("int");
+
+                    b.Property<int>("EquipoID")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Inspeccion")
+                        .HasColumnType("int");
+
+                    b.Property<int>("LiElectrica")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Limpieza")
+                        .HasColumnType("int");
+
+                    b.Property<int>("Otro")
+                        .HasColumnType("int");
+
+                    b.HasKey("IdPM");
+
+                    b.HasIndex("EquipoID");
+
+                    b.ToTable("planesDeMantenimiento");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.Usuario", b =>
+                {
+                    b.Property<int>("IdUsuario")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int");
+
+                    SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("IdUsuario"), 1L, 1);
+
+                    b.Property<string>("Clave")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Nombre")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Usuario_")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("IdUsuario");
+
+                    b.ToTable("Usuarios");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.Lubricacion", b =>
+                {
+                    b.HasOne("SeldaLin.Entidades.PlanesDeMantenimiento", "planesDeMantenimiento")
+                        .WithMany("Lubricacion")
+                        .HasForeignKey("PlanDeManLId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("planesDeMantenimiento");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.Mecanico", b =>
+                {
+                    b.HasOne("SeldaLin.Entidades.PlanesDeMantenimiento", "planesDeMantenimiento")
+                        .WithMany("Mecanico")
+                        .HasForeignKey("PlanDeManId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("planesDeMantenimiento");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.PlanesDeMantenimiento", b =>
+                {
+                    b.HasOne("SeldaLin.Entidades.Equipo", "Equipo")
+                        .WithMany("PlanesDeMantenimientos")
+                        .HasForeignKey("EquipoID")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Equipo");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.Equipo", b =>
+                {
+                    b.Navigation("PlanesDeMantenimientos");
+                });
+
+            modelBuilder.Entity("SeldaLin.Entidades.PlanesDeMantenimiento", b =>
+                {
+                    b.Navigation("Lubricacion");
+
+                    b.Navigation("Mecanico");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}
