@@ -26,9 +26,6 @@ public class ApiTests : IDisposable
 
     public void Dispose() => factory.Dispose();
 
-    Task<HttpResponseMessage> Send(HttpMethod method, string url, object? body = null) =>
-        client.SendAsync(new HttpRequestMessage(method, url) { Content = body == null ? null : JsonContent.Create(body) });
-
     async Task<JsonNode> Get(string url) => JsonNode.Parse(await client.GetStringAsync(url))!;
 
     async Task AddAreaAndEquipos()
@@ -43,7 +40,7 @@ public class ApiTests : IDisposable
     public async Task Areas_are_created_listed_updated_and_read_with_their_equipos()
     {
         await AddAreaAndEquipos();
-        var update = await Send(HttpMethod.Put, "api/area/2", new { idArea = 2, areas = "Pozos JAPAMA" });
+        var update = await client.PutAsJsonAsync("api/area/2", new { idArea = 2, areas = "Pozos JAPAMA" });
         Assert.Equal(HttpStatusCode.OK, update.StatusCode);
 
         var areas = (await Get("api/area")).AsArray();
@@ -52,7 +49,7 @@ public class ApiTests : IDisposable
         Assert.Equal("Bomba 1", (string)area["equipo"]![0]!["nombre"]!);
         Assert.Single(area["equipo"]!.AsArray());
 
-        var mismatch = await Send(HttpMethod.Put, "api/area/1", new { idArea = 2, areas = "Otra" });
+        var mismatch = await client.PutAsJsonAsync("api/area/1", new { idArea = 2, areas = "Otra" });
         Assert.Equal(HttpStatusCode.BadRequest, mismatch.StatusCode);
         Assert.Equal("El id no coincide", await mismatch.Content.ReadAsStringAsync());
     }
@@ -68,16 +65,16 @@ public class ApiTests : IDisposable
         var equipos = (await Get("api/equipo")).AsArray();
         Assert.Equal(new[] { "Planta", "Pozos" }, equipos.Select(e => (string)e!["area"]!["areas"]!));
 
-        var update = await Send(HttpMethod.Put, "api/equipo/1002", new { nombre = "Bomba 2b", areaId = 1, sap = 2002, marca = "WEG" });
+        var update = await client.PutAsJsonAsync("api/equipo/1002", new { nombre = "Bomba 2b", areaId = 1, sap = 2002, marca = "WEG" });
         Assert.Equal(HttpStatusCode.OK, update.StatusCode);
         var equipo = await Get("api/equipo/2");
         Assert.Equal(("Bomba 2b", 1, 2002, "WEG"),
             ((string)equipo["nombre"]!, (int)equipo["areaId"]!, (int)equipo["sap"]!, (string)equipo["marca"]!));
-        var unknownSap = await Send(HttpMethod.Put, "api/equipo/1002", new { nombre = "Y", areaId = 1, sap = 3 });
+        var unknownSap = await client.PutAsJsonAsync("api/equipo/1002", new { nombre = "Y", areaId = 1, sap = 3 });
         Assert.Equal(HttpStatusCode.BadRequest, unknownSap.StatusCode);
 
-        Assert.Equal(HttpStatusCode.OK, (await Send(HttpMethod.Delete, "api/equipo/1")).StatusCode);
-        Assert.Equal(HttpStatusCode.NotFound, (await Send(HttpMethod.Delete, "api/equipo/1")).StatusCode);
+        Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync("api/equipo/1")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.DeleteAsync("api/equipo/1")).StatusCode);
         Assert.Equal(2, (int)(await Get("api/equipo"))[0]!["idEquipo"]!);
     }
 
@@ -85,7 +82,7 @@ public class ApiTests : IDisposable
     public async Task The_picture_of_an_equipo_is_set_by_its_SAP()
     {
         await AddAreaAndEquipos();
-        await Send(HttpMethod.Put, "api/equipo/img/1002", new { img = "data:image/png;base64,AAA" });
+        await client.PutAsJsonAsync("api/equipo/img/1002", new { img = "data:image/png;base64,AAA" });
         Assert.Equal("data:image/png;base64,AAA", (string)(await Get("api/equipo/2"))["imagenEqu"]!);
         Assert.Null((await Get("api/equipo/1"))["imagenEqu"]);
     }
@@ -115,13 +112,13 @@ public class ApiTests : IDisposable
         await client.PostAsJsonAsync(route, new { diario = "Engrasar", equipoid = 2 });
         Assert.Equal("Engrasar", (string)(await Get($"{route}/2"))["diario"]!);
 
-        var update = await Send(HttpMethod.Put, $"{route}/1", new { diario = "Limpiar", anual = "Cambiar", equipoid = 1 });
+        var update = await client.PutAsJsonAsync($"{route}/1", new { diario = "Limpiar", anual = "Cambiar", equipoid = 1 });
         Assert.Equal(HttpStatusCode.OK, update.StatusCode);
         var plans = (await Get(route)).AsArray();
         Assert.Equal(new[] { "Limpiar", "Engrasar" }, plans.Select(p => (string)p!["diario"]!));
         Assert.Equal("Cambiar", (string)plans[0]!["anual"]!);
 
-        var missing = await Send(HttpMethod.Put, $"{route}/9", new { diario = "X", equipoid = 9 });
+        var missing = await client.PutAsJsonAsync($"{route}/9", new { diario = "X", equipoid = 9 });
         Assert.Equal(HttpStatusCode.NotFound, missing.StatusCode);
     }
 
@@ -154,7 +151,7 @@ public class ApiTests : IDisposable
         Assert.Equal(new[] { ("JAPAMA", 18.0), ("POZO3", 100.0), ("TAXTES", 7.0) },
             byArea!.Select(g => (g.Area!, g.SumaFlujo)));
 
-        var response = await Send(HttpMethod.Put, "api/agua/ConsumoPorFechaYArea",
+        var response = await client.PutAsJsonAsync("api/agua/ConsumoPorFechaYArea",
             new { fechaInicio = today.AddDays(-1), fechaFin = today, areas = new[] { "JAPAMA", "POZO3" } });
         var day = await response.Content.ReadFromJsonAsync<List<GraficaAguaConsumoDTO>>();
         Assert.Equal(new[] { (8, 1000.0) }, day!.Select(g => (g.Hora, g.Flujo)));
@@ -180,7 +177,7 @@ public class ApiTests : IDisposable
         Assert.Equal(new[] { ("2026-12-07", "JAPAMA", 520.0), ("2026-12-07", "TAXTES", 200.0) },
             tabla!.Select(t => (t.Fecha!, t.Area!, t.Consumo)));
 
-        var response = await Send(HttpMethod.Put, "api/agua/TablaTotalizadoArea",
+        var response = await client.PutAsJsonAsync("api/agua/TablaTotalizadoArea",
             new { fechaInicio = monday.AddDays(-1), fechaFin = monday.AddDays(1), areas = new[] { "JAPAMA" } });
         var dias = await response.Content.ReadFromJsonAsync<List<BusquedaTotalizadoAreaDTO>>();
         Assert.Equal(new[] { ("2026-12-06", 7, 400.0), ("2026-12-07", 1, 520.0), ("2026-12-08", 2, 30.0) },
