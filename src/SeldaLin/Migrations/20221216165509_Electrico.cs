@@ -18,12 +18,12 @@ namespace SeldaLin.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropColumn(
-                name: "planesDeMantenimiento",
-                table: "Electrico");
+                name: "Electrico",
+                table: "planesDeMantenimiento");
 
             migrationBuilder.DropColumn(
-                name: "planesDeMantenimiento",
-                table: "Otro");
+                name: "Otro",
+                table: "planesDeMantenimiento");
 
             migrationBuilder.CreateTable(
                 name: "Electrico",
@@ -68,15 +68,15 @@ namespace SeldaLin.Migrations
                 name: "Electrico");
 
             migrationBuilder.AddColumn<int>(
-                name: "planesDeMantenimiento",
-                table: "Electrico",
+                name: "Electrico",
+                table: "planesDeMantenimiento",
                 type: "int",
                 nullable: false,
                 defaultValue: 0);
 
             migrationBuilder.AddColumn<int>(
-                name: "planesDeMantenimiento",
-                table: "Otro",
+                name: "Otro",
+                table: "planesDeMantenimiento",
                 type: "int",
                 nullable: false,
                 defaultValue: 0);

@@ -14,6 +14,16 @@ namespace SeldaLin.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.AddColumn<int>(
+                name: "AreaId",
+                table: "Equipo",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.Sql(
+                "UPDATE [Equipo] SET [AreaId] = [a].[IdArea] FROM [Area] AS [a] WHERE [a].[EquipoID] = [Equipo].[IdEquipo]");
+
             migrationBuilder.DropForeignKey(
                 name: "FK_Area_Equipo_EquipoID",
                 table: "Area");
@@ -25,13 +35,6 @@ namespace SeldaLin.Migrations
             migrationBuilder.DropColumn(
                 name: "EquipoID",
                 table: "Area");
-
-            migrationBuilder.AddColumn<int>(
-                name: "AreaId",
-                table: "Equipo",
-                type: "int",
-                nullable: false,
-                defaultValue: 0);
 
             migrationBuilder.CreateIndex(
                 name: "IX_Equipo_AreaId",
@@ -50,6 +53,16 @@ namespace SeldaLin.Migrations
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.AddColumn<int>(
+                name: "EquipoID",
+                table: "Area",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.Sql(
+                "UPDATE [Area] SET [EquipoID] = [e].[IdEquipo] FROM [Equipo] AS [e] WHERE [e].[AreaId] = [Area].[IdArea]");
+
             migrationBuilder.DropForeignKey(
                 name: "FK_Equipo_Area_AreaId",
                 table: "Equipo");
@@ -61,13 +74,6 @@ namespace SeldaLin.Migrations
             migrationBuilder.DropColumn(
                 name: "AreaId",
                 table: "Equipo");
-
-            migrationBuilder.AddColumn<int>(
-                name: "EquipoID",
-                table: "Area",
-                type: "int",
-                nullable: false,
-                defaultValue: 0);
 
             migrationBuilder.CreateIndex(
                 name: "IX_Area_EquipoID",
