@@ -9,7 +9,7 @@ namespace SeldaLin.Migrations
 {
     [DbContext(typeof(ApplicationDbContext))]
     [Migration("20221219172823_lnspeccion")]
-    public class lnspeccion : Migration
+    public class Inspeccion : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
