@@ -43,8 +43,7 @@ namespace SeldaLin.Controllers
                 SqlParameter[] parameters = {
                     new SqlParameter("@Id", id)
                 };
-                List<numSap> SAP;
-                SAP = await context.Set<numSap>().
+                List<numSap> SAP = await context.Set<numSap>().
                 FromSqlRaw("EXEC SAP @Id", parameters).ToListAsync();
 
                 return Ok(SAP);
