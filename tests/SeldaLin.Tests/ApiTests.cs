@@ -52,6 +52,9 @@ public class ApiTests : IDisposable
         var mismatch = await client.PutAsJsonAsync("api/area/1", new { idArea = 2, areas = "Otra" });
         Assert.Equal(HttpStatusCode.BadRequest, mismatch.StatusCode);
         Assert.Equal("El id no coincide", await mismatch.Content.ReadAsStringAsync());
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("api/area/9")).StatusCode);
+        var missing = await client.PutAsJsonAsync("api/area/9", new { idArea = 9, areas = "Otra" });
+        Assert.Equal(HttpStatusCode.NotFound, missing.StatusCode);
     }
 
     [Fact]
@@ -75,6 +78,7 @@ public class ApiTests : IDisposable
 
         Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync("api/equipo/1")).StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await client.DeleteAsync("api/equipo/1")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("api/equipo/1")).StatusCode);
         Assert.Equal(2, (int)(await Get("api/equipo"))[0]!["idEquipo"]!);
     }
 
@@ -112,8 +116,9 @@ public class ApiTests : IDisposable
         await client.PostAsJsonAsync(route, new { diario = "Engrasar", equipoid = 2 });
         Assert.Equal("Engrasar", (string)(await Get($"{route}/2"))["diario"]!);
 
-        var update = await client.PutAsJsonAsync($"{route}/1", new { diario = "Limpiar", anual = "Cambiar", equipoid = 1 });
+        var update = await client.PutAsJsonAsync($"{route}/1", new { diario = "Limpiar", anual = "Cambiar" });
         Assert.Equal(HttpStatusCode.OK, update.StatusCode);
+        Assert.Equal("Limpiar", (string)(await Get($"{route}/1"))["diario"]!);
         var plans = (await Get(route)).AsArray();
         Assert.Equal(new[] { "Limpiar", "Engrasar" }, plans.Select(p => (string)p!["diario"]!));
         Assert.Equal("Cambiar", (string)plans[0]!["anual"]!);
@@ -167,6 +172,7 @@ public class ApiTests : IDisposable
             new TotalizadoAgua { Area = "JAPAMA", Fecha = monday, FechaReporte = today.AddHours(6.75), ConsumoTotal = 20 },
             new TotalizadoAgua { Area = "TAXTES", Fecha = monday, FechaReporte = today.AddHours(6), ConsumoTotal = 200 },
             new TotalizadoAgua { Area = "JAPAMA", Fecha = monday.AddDays(1), FechaReporte = today.AddHours(7), ConsumoTotal = 30 },
+            new TotalizadoAgua { Area = "JAPAMA", Fecha = monday.AddDays(2), FechaReporte = today.AddDays(-3), ConsumoTotal = 60 },
             new TotalizadoAgua { Area = "JAPAMA", Fecha = monday.AddDays(-1), FechaReporte = today.AddDays(-3), ConsumoTotal = 400 },
             new TotalizadoAgua { Area = "POZO3", Fecha = monday.AddDays(-1), FechaReporte = today.AddDays(-3), ConsumoTotal = 50 });
 
@@ -178,7 +184,7 @@ public class ApiTests : IDisposable
             tabla!.Select(t => (t.Fecha!, t.Area!, t.Consumo)));
 
         var response = await client.PutAsJsonAsync("api/agua/TablaTotalizadoArea",
-            new { fechaInicio = monday.AddDays(-1), fechaFin = monday.AddDays(1), areas = new[] { "JAPAMA" } });
+            new { fechaInicio = monday.AddDays(-1), fechaFin = monday.AddDays(1).AddHours(15), areas = new[] { "JAPAMA" } });
         var dias = await response.Content.ReadFromJsonAsync<List<BusquedaTotalizadoAreaDTO>>();
         Assert.Equal(new[] { ("2026-12-06", 7, 400.0), ("2026-12-07", 1, 520.0), ("2026-12-08", 2, 30.0) },
             dias!.Select(d => (d.Fecha!, d.Dia, d.Consumo)));

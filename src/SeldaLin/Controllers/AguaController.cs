@@ -153,7 +153,7 @@ namespace SeldaLin.Controllers
             try
             {
                 var dateStart= datos.FechaInicio.Date;
-                var dateEnd = datos.FechaFin.AddDays(1);
+                var dateEnd = datos.FechaFin.Date.AddDays(1);
 
                 var final = await context.TotalizadoAgua.Where(a => a.Fecha >= dateStart && a.Fecha < dateEnd 
                 && datos.Areas.Contains(a.Area)).GroupBy(a => a.Fecha.Date)

@@ -34,6 +34,10 @@ namespace SeldaLin.Controllers
         {
             var area = await context.Area.Include(x => x.Equipo)
                 .FirstOrDefaultAsync(x => x.IdArea == id);
+            if (area == null)
+            {
+                return NotFound();
+            }
             return area;
         }
 
@@ -70,6 +74,9 @@ namespace SeldaLin.Controllers
     public async Task<ActionResult> Put(Area area, int id){
         if(area.IdArea != id){
             return BadRequest("El id no coincide");
+        }
+        if(!await context.Area.AnyAsync(x => x.IdArea == id)){
+            return NotFound();
         }
         context.Update(area);
         await context.SaveChangesAsync();

@@ -75,7 +75,7 @@ namespace SeldaLin.Controllers
             actualizarElectrico.Trianual = electrico.Trianual;
             actualizarElectrico.Cuatrianual = electrico.Cuatrianual;
             actualizarElectrico.Otro = electrico.Otro;
-            actualizarElectrico.Equipoid = electrico.Equipoid;
+            actualizarElectrico.Equipoid = id;
 
             await context.SaveChangesAsync();
 

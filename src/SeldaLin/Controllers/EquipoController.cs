@@ -32,6 +32,9 @@ namespace SeldaLin.Controllers
         {
             try{
                 var equipos = await context.Equipo.FirstOrDefaultAsync(X => X.IdEquipo == id);
+                if(equipos == null){
+                    return NotFound();
+                }
                 return equipos;
             }
             catch (Exception ex){

@@ -82,7 +82,7 @@ namespace SeldaLin.Controllers
             inspec.Trianual = inspeccion.Trianual;
             inspec.Cuatrianual = inspeccion.Cuatrianual;
             inspec.Otro = inspeccion.Otro;
-            inspec.Equipoid = inspeccion.Equipoid;
+            inspec.Equipoid = id;
 
             await context.SaveChangesAsync();
             return Ok();

@@ -81,7 +81,7 @@ namespace SeldaLin.Controllers
             lielectrica.Trianual = liElectrica.Trianual;
             lielectrica.Cuatrianual = liElectrica.Cuatrianual;
             lielectrica.Otro = liElectrica.Otro;
-            lielectrica.Equipoid = liElectrica.Equipoid;
+            lielectrica.Equipoid = id;
 
             await context.SaveChangesAsync();
             return Ok();

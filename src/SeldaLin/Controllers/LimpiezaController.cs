@@ -82,7 +82,7 @@ namespace SeldaLin.Controllers
             lim.Trianual = limpieza.Trianual;
             lim.Cuatrianual = limpieza.Cuatrianual;
             lim.Otro = limpieza.Otro;
-            lim.Equipoid = limpieza.Equipoid;
+            lim.Equipoid = id;
 
             await context.SaveChangesAsync();
             return Ok();

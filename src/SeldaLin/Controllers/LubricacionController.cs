@@ -82,7 +82,7 @@ namespace SeldaLin.Controllers
             lubr.Trianual = lubricacion.Trianual;
             lubr.Cuatrianual = lubricacion.Cuatrianual;
             lubr.Otro = lubricacion.Otro;
-            lubr.Equipoid = lubricacion.Equipoid;
+            lubr.Equipoid = id;
 
             await context.SaveChangesAsync();
             return Ok();

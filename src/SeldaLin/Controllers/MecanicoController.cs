@@ -82,7 +82,7 @@ namespace SeldaLin.Controllers
             mec.Trianual = mecanico.Trianual;
             mec.Cuatrianual = mecanico.Cuatrianual;
             mec.Otro = mecanico.Otro;
-            mec.Equipoid = mecanico.Equipoid;
+            mec.Equipoid = id;
 
             await context.SaveChangesAsync();
             return Ok();

@@ -81,7 +81,7 @@ namespace SeldaLin.Controllers
             ots.Trianual = otros.Trianual;
             ots.Cuatrianual = otros.Cuatrianual;
             ots.Otro = otros.Otro;
-            ots.Equipoid = otros.Equipoid;
+            ots.Equipoid = id;
 
             await context.SaveChangesAsync();
             return Ok();
